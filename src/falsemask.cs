@@ -1,0 +1,33 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Only waits twice; it changes nothing.
+/// </summary>
+public class falsemask : MonoBehaviour
+{
+
+    public float tiempo;
+
+    public RectMask2D rectmask2d;
+
+    void Start()
+    {
+        StartCoroutine(nuerosgps());
+    }
+
+    void Update()
+    {
+
+    }
+
+    IEnumerator nuerosgps()
+    {
+        yield return new WaitForSeconds(tiempo);
+     
+        yield return new WaitForSeconds(tiempo);
+
+    }
+}
