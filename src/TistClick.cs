@@ -59,7 +59,7 @@ public class TistClick : MonoBehaviour
 				chica1.nivel += 3;
 				chica2.nivel += 3;
 				chica3.nivel += 3;
-				DataManager.SaveData (appData.FileName, appData.save.ToArray ());
+				StartCoroutine (guarda ());
 			} else if (chica1.nivel >= 3) {
 				chica1.nivel = chica1.nivel;
 			} else if (chica2.nivel >= 3) {
@@ -77,6 +77,12 @@ public class TistClick : MonoBehaviour
 		garretra = true;
 		yield return new WaitForSeconds (countUser);
 		garretra = false;
+	}
+
+	public IEnumerator guarda(){
+		// Saves next frame, once AppData.Update has copied the raised levels into save.
+		yield return null;
+		DataManager.SaveData (appData.FileName, appData.save.ToArray ());
 	}
 
 	public void resetTist()
