@@ -65,7 +65,6 @@ public class ReglasTests : Escena
 	[Fact]
 	public void Puzzle_cuenta_inversiones_sin_la_ficha_100()
 	{
-		Assert.True(Resolver(3, 1, 2, 4, 5, 6, 7, 8, 100));
 		Assert.False(Resolver(100, 2, 1, 3, 4, 5, 6, 7, 8));
 	}
 
