@@ -114,6 +114,17 @@ public abstract class Escena
 		return carta;
 	}
 
+	/// <summary>
+	/// A card of a chica at that level, with its ChicaAudioControl; botonStart is shown, back as asked.
+	/// </summary>
+	protected static ChicaAudioControl Control(int nivel, bool back)
+	{
+		ChicaAudioControl control = Carta(NuevaChica(nivel)).gameObject.AddComponent<ChicaAudioControl>();
+		control.botonStart = Objeto();
+		control.back = Objeto(back);
+		return control;
+	}
+
 	protected static TextAnimation Texto(int nivel)
 	{
 		TextAnimation texto = Nuevo<TextAnimation>();

@@ -23,11 +23,9 @@ public class ReglasTests : Escena
 	[Fact]
 	public void Control_apaga_la_carta_y_pasa_el_nivel_2_al_6()
 	{
-		Chica chica = NuevaChica(2);
-		ChangeCard carta = Carta(chica);
-		ChicaAudioControl control = carta.gameObject.AddComponent<ChicaAudioControl>();
-		control.botonStart = Objeto();
-		control.back = Objeto(false);
+		ChicaAudioControl control = Control(2, false);
+		ChangeCard carta = control.GetComponent<ChangeCard>();
+		Chica chica = carta.chica;
 		Player.Run(0.1f);
 		Assert.False(carta.enabled);
 		Assert.Equal(2, chica.nivel);

@@ -87,11 +87,9 @@ public class TrabajosTests : Escena
 	[Fact]
 	public void Carta_muestra_el_dibujo_de_su_nivel()
 	{
-		Chica chica = NuevaChica(0);
-		ChangeCard carta = Carta(chica);
-		ChicaAudioControl control = carta.gameObject.AddComponent<ChicaAudioControl>();
-		control.botonStart = Objeto();
-		control.back = Objeto();
+		ChicaAudioControl control = Control(0, true);
+		ChangeCard carta = control.GetComponent<ChangeCard>();
+		Chica chica = carta.chica;
 		Player.Run(0.1f);
 		Assert.Equal(1000000000, chica.nivel);
 		Assert.Equal(new[] { false, false }, Visibles(carta.nivel_0, carta.nivel_2));

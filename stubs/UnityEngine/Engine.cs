@@ -247,7 +247,7 @@ namespace UnityEngine
 
 		static bool Vivo(MonoBehaviour script)
 		{
-			return !script.destroyed && !script.gameObject.destroyed && script.gameObject.active;
+			return !script.destroyed && script.gameObject.active;
 		}
 
 		static void Destruir(Object obj)
