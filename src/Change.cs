@@ -41,8 +41,8 @@ public class Change : MonoBehaviour ,IPointerEnterHandler, IPointerExitHandler
 
     void Start()
     {
-		// This local shadows the field, so audioSource must be set in the inspector.
-		AudioSource audioSource =	GetComponent<AudioSource>();
+		// Left empty in the inspector, audioSource takes this object's own AudioSource.
+		if (audioSource == null) audioSource =	GetComponent<AudioSource>();
 
 		animacion.animationName = Normal;
 

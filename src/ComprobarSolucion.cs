@@ -17,10 +17,10 @@ public class ComprobarSolucion : MonoBehaviour
         // example, IDs 2,1,3 give one inversion.
         int reverse = 0;
         //cuenta la cantidad de inversiones
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < arr.Length - 1; i++)
         {
-            // Only the first eight entries of arr are read, so arr must hold at least eight tiles.
-            for (int j = i + 1; j < 8; j++)
+            // Every tile in arr is compared with every later one.
+            for (int j = i + 1; j < arr.Length; j++)
             {
 
 
@@ -67,7 +67,7 @@ public class ComprobarSolucion : MonoBehaviour
 
 
         PuzzleTiles = GameObject.FindGameObjectsWithTag("Ficha");
-        PuzzleTiles = PuzzleTiles.OrderBy(tile => tile.transform.position.y).OrderBy(tile => tile.transform.position.y).ToArray();
+        PuzzleTiles = PuzzleTiles.OrderBy(tile => tile.transform.position.x).OrderBy(tile => -tile.transform.position.y).ToArray();
 
 
         for (int i = 0; i < PuzzleTiles.Length; i++)

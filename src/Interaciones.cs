@@ -29,6 +29,7 @@ public class Interaciones : MonoBehaviour
 
     void OnMouseEnter()
     {
+        StopAllCoroutines();
         PlayDesactivado.SetActive(false);
         PlayActivado.SetActive(true);
         PlayFuera.SetActive(false);
@@ -41,8 +42,7 @@ public class Interaciones : MonoBehaviour
 
 
     /// <summary>
-    /// OnMouseEnter doesn't stop this coroutine. After 0.5 s it shows Desactivado even if the
-    /// pointer is back.
+    /// Shows Fuera, then Desactivado after 0.5 s, unless OnMouseEnter stops it first.
     /// </summary>
     IEnumerator coroutineA()
     {

@@ -23,14 +23,15 @@ public class Premio : MonoBehaviour, IPointerDownHandler{
                     if (open)
                     {
 
-                        // Every pass overwrites the prizes, so only the last character in chicas
-                        // decides the result. For example, levels 7,2 give 0.
+                        // The first character at level 6 or more opens both prizes; with none, they are
+                        // set to 0. For example, levels 7,2 give 15.
                         for (int i = 0; i < chicas.Length; i++)
                         {
                             if (chicas[i].nivel >= 6)
                             {
                                 _premio.nivel = 15;
                                 _premio2.nivel = 15;
+                                break;
                         }
                             else
                             {

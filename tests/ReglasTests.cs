@@ -48,11 +48,13 @@ public class ReglasTests : Escena
 	}
 
 	[Fact]
-	public void Premio_lo_decide_la_ultima_chica_y_solo_con_abrir()
+	public void Premio_lo_abre_cualquier_chica_y_solo_con_abrir()
 	{
 		unaVez vez = ScriptableObject.CreateInstance<unaVez>();
 		vez.abrir = true;
 		Premio premio = Premio(vez, 7, 2);
+		Assert.Equal(new[] { 15, 15 }, new[] { premio._premio.nivel, premio._premio2.nivel });
+		premio = Premio(vez, 5, 2);
 		Assert.Equal(new[] { 0, 0 }, new[] { premio._premio.nivel, premio._premio2.nivel });
 
 		vez.abrir = false;

@@ -133,6 +133,7 @@ public class TrabajosTests : Escena
 	{
 		Assert.True(Resolver(1, 2, 3, 4, 5, 6, 7, 8, 100));
 		Assert.False(Resolver(2, 1, 3, 4, 5, 6, 7, 8, 100));
+		Assert.False(Resolver(1, 2, 3, 4, 5, 6, 8, 100, 7));
 	}
 
 	[Fact]

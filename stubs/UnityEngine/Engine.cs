@@ -123,6 +123,11 @@ namespace UnityEngine
 			Player.Avanzar(new Rutina { duenio = this, pasos = routine });
 		}
 
+		public void StopAllCoroutines()
+		{
+			Player.rutinas.RemoveAll(r => r.duenio == this);
+		}
+
 		public static void print(object message)
 		{
 			Debug.Log(message);
