@@ -28,7 +28,7 @@ public class TistClick : MonoBehaviour
 	public bool animar;
 	public float contador;
 	public string OnMouse = "squat";
-	private  bool garretra;
+	private  bool bloqueado;
 
 	// Use this for initialization
 	void Start ()
@@ -45,12 +45,12 @@ public class TistClick : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Clicks are ignored while garretra is set. Every accepted click plays the sound and OnMouse,
+	/// Clicks are ignored while bloqueado is set. Every accepted click plays the sound and OnMouse,
 	/// and the click count goes up by one.
 	/// </summary>
 	void OnMouseDown()
 	{
-		if (garretra == false) {
+		if (bloqueado == false) {
 			click++;
 			// Runs only on the thirtieth click (29 to 30). Later clicks never match, so levels
 			// rise by 3 once per reset.
@@ -74,9 +74,9 @@ public class TistClick : MonoBehaviour
 	}
 	public IEnumerator comenzarAnimacion(string animacion, float countUser){
 		// Blocks clicks for contador seconds of scaled time.
-		garretra = true;
+		bloqueado = true;
 		yield return new WaitForSeconds (countUser);
-		garretra = false;
+		bloqueado = false;
 	}
 
 	public IEnumerator guarda(){

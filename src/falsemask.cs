@@ -15,7 +15,7 @@ public class falsemask : MonoBehaviour
 
     void Start()
     {
-        StartCoroutine(nuerosgps());
+        StartCoroutine(esperar());
     }
 
     void Update()
@@ -23,7 +23,7 @@ public class falsemask : MonoBehaviour
 
     }
 
-    IEnumerator nuerosgps()
+    IEnumerator esperar()
     {
         yield return new WaitForSeconds(tiempo);
      

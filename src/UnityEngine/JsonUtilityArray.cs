@@ -9,25 +9,25 @@ namespace UnityEngine
 	public class JsonUtilityArray
 	{
 		[System.Serializable]
-		private class Garretra<T>
+		private class Wrapper<T>
 		{
 			public T[] data;
 		}
 
 		public static T[] FromJson<T>(string json) 
 		{
-			Garretra<T> wrapper = JsonUtility.FromJson<Garretra<T>>(json);
+			Wrapper<T> wrapper = JsonUtility.FromJson<Wrapper<T>>(json);
 			return wrapper.data;
 		}
 
 		public static string ToJson<T>(T[] array) 
 		{
-			return JsonUtility.ToJson(new Garretra<T> { data = array } );
+			return JsonUtility.ToJson(new Wrapper<T> { data = array } );
 		}
 
 		public static string ToJson<T> (T[] array, bool prettyPrint) 
 		{
-			return JsonUtility.ToJson(new Garretra<T> { data = array }, prettyPrint);
+			return JsonUtility.ToJson(new Wrapper<T> { data = array }, prettyPrint);
 		}
 	}
 }
