@@ -13,7 +13,6 @@ public class ActivePanelG : MonoBehaviour, IPointerDownHandler
 	
 	void Start () 
 	{
-		GameObject canvase = this.transform.gameObject;
 	}
 
 	public void OnPointerDown(PointerEventData eventData)

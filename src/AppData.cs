@@ -30,12 +30,10 @@ public class AppData : MonoBehaviour, IPointerDownHandler
 
 	void Update()
     {
-		// Assumes save has at least as many entries as chicas. The array holds the same object
-		// references, so writing to it updates save.
+		// Assumes save has at least as many entries as chicas.
 		for (int i = 0; i < chicas.Length; i++)
 		{
-			var savedata = save.ToArray();
-			savedata[i].nivel = chicas[i].nivel;
+			save[i].nivel = chicas[i].nivel;
 		}
 	}
 	public void OnPointerDown(PointerEventData pointerEventData) 

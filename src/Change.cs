@@ -49,7 +49,6 @@ public class Change : MonoBehaviour ,IPointerEnterHandler, IPointerExitHandler
 		data = animacion.unityData;
         factory = animacion.armatureName;
 
-		GameObject card = this.transform.gameObject;
 		animacion.animationName = Normal;
 
     }
@@ -60,7 +59,7 @@ public class Change : MonoBehaviour ,IPointerEnterHandler, IPointerExitHandler
 		if (animar) 
 		{
 			// Counts down in seconds, independent of frame rate.
-			contador -= 1 * Time.deltaTime;
+			contador -= Time.deltaTime;
 			if (contador < 0)//termino el contador 
 			{
 				animar = false;

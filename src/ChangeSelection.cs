@@ -33,7 +33,6 @@ public class ChangeSelection : MonoBehaviour, IPointerEnterHandler, IPointerExit
         factory = animacion.armatureName;
 
 		
-		GameObject card = this.transform.gameObject;
 		// Normal is set only at Start. Exit leaves OutMouse playing.
 		animacion.animationName = Normal;
     }

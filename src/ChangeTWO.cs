@@ -34,7 +34,6 @@ public class ChangeTWO : MonoBehaviour ,IPointerEnterHandler, IPointerExitHandle
 		data = animacion.unityData;
 		factory = animacion.armatureName;
 
-			GameObject card = this.transform.gameObject;
 		
     }
 

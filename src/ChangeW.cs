@@ -25,8 +25,7 @@ public class ChangeW : MonoBehaviour {
 	{
 		UnityFactory.factory.autoSearch = true;
 		UnityFactory.factory.LoadData(data, false);
-		GameObject test = this.gameObject;
-		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, test);
+		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, this.gameObject);
 		animacion.animation.Play(Normal, -1);
 	}
 

@@ -26,8 +26,7 @@ public class ClosePanel : MonoBehaviour {
 	{
 		UnityFactory.factory.autoSearch = true;
 		UnityFactory.factory.LoadData(data, false);
-		GameObject test = this.gameObject;
-		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, test);
+		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, this.gameObject);
 
 	}
 

@@ -27,8 +27,7 @@ public class OpenPanel : MonoBehaviour
 		panel.SetActive (false);
 		UnityFactory.factory.autoSearch = true;
 		UnityFactory.factory.LoadData(data, false);
-		GameObject test = this.gameObject;
-		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, test);
+		animacion = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, this.gameObject);
 
 	}
 	void Awake()

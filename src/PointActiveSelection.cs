@@ -40,7 +40,6 @@ public class PointActiveSelection : MonoBehaviour,IPointerDownHandler
 	{
 		data = animacionn.unityData;
 		factory = animacionn.armatureName;
-		GameObject test = this.gameObject;
 
 		animacionn.animationName = Normal;
 
@@ -52,7 +51,7 @@ public class PointActiveSelection : MonoBehaviour,IPointerDownHandler
 		if(animar == true){
 
 			// contador is counted down in seconds of scaled time.
-			contador -= 1f*Time.deltaTime;
+			contador -= Time.deltaTime;
 			if(contador < 0){
 				animar = false;
 				animacionn.animation.Play(Normal); 

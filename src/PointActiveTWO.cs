@@ -19,7 +19,6 @@ public class PointActiveTWO : MonoBehaviour,IPointerDownHandler
 	// Use this for initialization
 	void Start ()
 	{
-		GameObject test = this.gameObject;
 
 	}
 

@@ -31,7 +31,6 @@ public class PointDesactive : MonoBehaviour,IPointerDownHandler
 	void Start () {
 		data = animacion.unityData;
 		factory = animacion.armatureName;
-		GameObject test = this.gameObject;
 		
 		
 	}
@@ -41,7 +40,7 @@ public class PointDesactive : MonoBehaviour,IPointerDownHandler
 	{
 		if(animar == true){
 
-			contador -= 1f*Time.deltaTime;
+			contador -= Time.deltaTime;
 			if(contador < 0){
 				animar = false;
 			}

@@ -43,7 +43,6 @@ public class PointPanel : MonoBehaviour,IPointerDownHandler
 		Panel.SetActive (false);
 		data = animacion.unityData;
 		factory = animacion.armatureName;
-		GameObject test = this.gameObject;
 		
 		
 	}
@@ -53,7 +52,7 @@ public class PointPanel : MonoBehaviour,IPointerDownHandler
 	{
 		if(animar == true){
 
-			contador -= 1f*Time.deltaTime;
+			contador -= Time.deltaTime;
 			if(contador < 0){
 				animar = false;
 			}

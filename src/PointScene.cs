@@ -7,7 +7,6 @@ public class PointScene : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		AudioSource salfx1 = GetComponent<AudioSource>();
 	}
 	
 	// Update is called once per frame

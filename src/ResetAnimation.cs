@@ -32,7 +32,6 @@ public class ResetAnimation : MonoBehaviour,IPointerDownHandler {
 		factory = animacion.armatureName;
 		// Replaces the inspector value of Normal with the armature's current animationName.
 		Normal = animacion.animationName;
-		GameObject test = this.gameObject;
 
 	}
 	

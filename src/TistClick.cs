@@ -33,14 +33,11 @@ public class TistClick : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		AudioSource salfx1 = GetComponent<AudioSource>();
-
 		UnityFactory.factory.autoSearch = true;
 		UnityFactory.factory.LoadData(data, false);
-		GameObject test = this.gameObject;
 		// Replaces the inspector's animacionn with an armature built on this object from data and
 		// factory.
-		animacionn = UnityFactory.factory.BuildArmatureComponent(factory,null,null,null, test);
+		animacionn = UnityFactory.factory.BuildArmatureComponent(factory,null,null,null, this.gameObject);
 
 	}
 

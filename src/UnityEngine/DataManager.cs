@@ -39,7 +39,7 @@ namespace UnityEngine
             // This read is discarded. The full text is read next.
             using (StreamReader sr = File.OpenText(path)) 
             {
-                string s = sr.ReadLine();
+                sr.ReadLine();
             }
             json2 = File.ReadAllText(path);
             guardado[] data = JsonUtilityArray.FromJson<guardado>(json2);
