@@ -4,7 +4,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using DragonBones;
 #pragma warning disable CS0618 // Type or member is obsolete
-#pragma warning disable CS0618 // Type or member is obsolete
 
 /// <summary>
 /// Card that plays hover animations and a sound, then returns to idle 0.3 seconds after the pointer

@@ -4,8 +4,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using DragonBones;
 #pragma warning disable CS0618 // Type or member is obsolete
-#pragma warning disable CS0618 // Type or member is obsolete
-#pragma warning disable CS0618 // Type or member is obsolete
 
 /// <summary>
 /// Plays OnMouse on hover and OutMouse on exit, with no timed return to idle.

@@ -5,7 +5,6 @@ using UnityEngine.EventSystems;
 using DragonBones;
 
 #pragma warning disable CS0618 // Type or member is obsolete
-#pragma warning disable CS0618 // Type or member is obsolete
 
 /// <summary>
 /// Like Change, but returns to Normal on the first frame after the pointer leaves.
