@@ -7,22 +7,22 @@ public class ChicaAudioControl : MonoBehaviour
 {
 	public GameObject botonStart;
 	public GameObject back;
-	private ChangeCard audio;
+	private ChangeCard change;
 
 	void Awake () 
 	{
 		
-		audio = GetComponent<ChangeCard> ();
-		if (audio.chica.nivel == 0)
+		change = GetComponent<ChangeCard> ();
+		if (change.chica.nivel == 0)
 		{
 			// 1000000000 marks a character whose nivel was 0 when enabled here. Update turns it
 			// back to 0.
-			audio.chica.nivel = 1000000000;
-			audio.enabled = true;
+			change.chica.nivel = 1000000000;
+			change.enabled = true;
 		} 
 		else 
 		{
-			audio.enabled = false;
+			change.enabled = false;
 
 		}
 
@@ -33,16 +33,16 @@ public class ChicaAudioControl : MonoBehaviour
 		// Runs when either botonStart or back is inactive.
 		if (!botonStart.activeSelf || !back.activeSelf) 
 		{
-			if (audio.enabled == true && audio.chica.nivel == 1000000000) 
+			if (change.enabled == true && change.chica.nivel == 1000000000) 
 			{
-				audio.chica.nivel = 0;
+				change.chica.nivel = 0;
 			}
 
 		}
-		else if (!audio.enabled && audio.chica.nivel == 2 || audio.chica.nivel == 6)
+		else if (!change.enabled && change.chica.nivel == 2 || change.chica.nivel == 6)
 		{
-			audio.chica.nivel = 6;
-			audio.enabled = true;
+			change.chica.nivel = 6;
+			change.enabled = true;
 
 		}
 
